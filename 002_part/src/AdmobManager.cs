@@ -12,6 +12,7 @@ public class AdmobManager : MonoBehaviour
 	private void Start()
 	{
         RequestBanner();
+        RequestInterstitial();
     }
 
     private void RequestBanner()
