@@ -20,7 +20,6 @@ namespace GooglePlayGames.BasicApi
 	public class LeaderboardScoreData
 	{
 		public IScore PlayerScore { get; internal set; }
-		public IScore[] Scores { get; internal set; }
 	}
 }
 
@@ -96,7 +95,7 @@ namespace GooglePlayGames
 		{
 			IScore[] ranked = Ranked(leaderboardId);
 			IScore mine = ranked.FirstOrDefault(s => s.userID == player.id) ?? new Score { userID = player.id };
-			callback(new LeaderboardScoreData { PlayerScore = mine, Scores = ranked.Take(rowCount).ToArray() });
+			callback(new LeaderboardScoreData { PlayerScore = mine });
 		}
 
 		public void ShowLeaderboardUI(string leaderboardId)

@@ -62,8 +62,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public Transform transform { get; private set; }
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name, params Type[] types)
 		{
 			this.name = name;
@@ -141,12 +139,11 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+		public string tag { get { return gameObject.tag; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public bool CompareTag(string t) { return gameObject.tag == t; }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
-		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
 	}
 
 	public class Behaviour : Component
@@ -253,11 +250,7 @@ namespace UnityEngine
 			set { localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
 		}
 
-		public Vector3 eulerAngles
-		{
-			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value.x, value.y, value.z); }
-		}
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
 
 		// Keeps the world position and rotation, as Unity's SetParent does by default.
 		public void SetParent(Transform newParent)

@@ -28,8 +28,7 @@ namespace UnityEngine.UI
 
 	public class Slider : Behaviour
 	{
-		float min, max = 1f, current;
-		public float minValue { get { return min; } set { min = value; this.value = current; } }
+		float min = 0f, max = 1f, current;
 		public float maxValue { get { return max; } set { max = value; this.value = current; } }
 		// Kept within minValue and maxValue.
 		public float value { get { return current; } set { current = System.Math.Clamp(value, min, max); } }
