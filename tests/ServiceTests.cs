@@ -11,8 +11,8 @@ public class ServiceTests : Game
 	public void Job14_RankingShowsRankPostsBestAndTradesItForGold()
 	{
 		Assert.Equal("1", Text("RankingManager.totalRankTxt"));
-		Run("DataManager.SetBestScore 12000", "RankingManager.ButtonShowRanking");
-		Assert.Contains(log, l => l.StartsWith("leaderboard YOUR_LEADERBOARD_ID: 1. player ") && l.EndsWith("12000"));
+		Run("DataManager.SetBestScore 20000", "RankingManager.ButtonShowRanking");
+		Assert.Contains(log, l => l.StartsWith("leaderboard YOUR_LEADERBOARD_ID: 1. player ") && l.EndsWith(" 20000"));
 
 		Run("RankingManager.ButtonShowReward");
 		Assert.True(Shown("RankingManager.rewardPanel"));
@@ -21,9 +21,9 @@ public class ServiceTests : Game
 
 		Run("RankingManager.ButtonShowReward", "RankingManager.ButtonGetReward");
 		Assert.True(Shown("RankingManager.getResultPanel"));
-		Assert.Equal("x 250", Text("RankingManager.resultNumTxt"));
+		Assert.Equal("x 500", Text("RankingManager.resultNumTxt"));
 		Run("wait 2.1");
-		Assert.Equal(250, Data.GetGoldStone());
+		Assert.Equal(500, Data.GetGoldStone());
 		Assert.Equal(0, Data.GetBestMeterScore());
 		Assert.False(Shown("RankingManager.rewardPanel"));
 
@@ -31,7 +31,7 @@ public class ServiceTests : Game
 		Assert.True(Shown("RankingManager.noticeTxt"));
 		Run("wait 2.1");
 		Assert.False(Shown("RankingManager.noticeTxt"));
-		Assert.Equal(250, Data.GetGoldStone());
+		Assert.Equal(500, Data.GetGoldStone());
 	}
 
 	[Fact]
