@@ -33,12 +33,7 @@ namespace UnityEngine
 
 		internal Object Copy() { return (Object)MemberwiseClone(); }
 
-		public static Object Instantiate(Object original)
-		{
-			GameObject go = original as GameObject;
-			if (go == null) return original.Copy();
-			return Engine.Clone(go, null);
-		}
+		public static Object Instantiate(Object original) { return Engine.Clone((GameObject)original, null); }
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
@@ -124,12 +119,6 @@ namespace UnityEngine
 			return default(T);
 		}
 
-		public void SendMessage(string methodName)
-		{
-			foreach (Component c in components.ToArray())
-				Engine.Call(c, methodName);
-		}
-
 		public static GameObject Find(string name) { return Engine.Scene().FirstOrDefault(g => g.name == name); }
 		public static GameObject FindWithTag(string tag) { return Engine.Scene().FirstOrDefault(g => g.tag == tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.Scene().Where(g => g.tag == tag).ToArray(); }
@@ -182,7 +171,7 @@ namespace UnityEngine
 		{
 			Coroutine c = new Coroutine();
 			c.stack.Push(routine);
-			if (Engine.Advance(this, c)) coroutines.Add(c);
+			if (Engine.Advance(c)) coroutines.Add(c);
 			return c;
 		}
 

@@ -80,11 +80,10 @@ namespace UnityEngine
 		// Sends target's scripts a trigger contact, 3D and 2D, from zone's colliders.
 		public static void Contact(GameObject target, GameObject zone, bool enter)
 		{
-			foreach (Component c in target.components.ToArray())
+			Collider col = zone.GetComponent<Collider>();
+			Collider2D col2D = zone.GetComponent<Collider2D>();
+			foreach (MonoBehaviour c in target.components.OfType<MonoBehaviour>().ToArray())
 			{
-				if (!(c is MonoBehaviour)) continue;
-				Collider col = zone.GetComponent<Collider>();
-				Collider2D col2D = zone.GetComponent<Collider2D>();
 				if (col != null) Call(c, enter ? "OnTriggerEnter" : "OnTriggerExit", col);
 				if (col2D != null) Call(c, enter ? "OnTriggerEnter2D" : "OnTriggerExit2D", col2D);
 			}
@@ -121,7 +120,7 @@ namespace UnityEngine
 					if (!Live(mb)) break;
 					if (c.since == frame) continue;
 					c.wait -= Time.deltaTime;
-					if (c.wait <= 1e-4f && !Advance(mb, c)) mb.coroutines.Remove(c);
+					if (c.wait <= 1e-4f && !Advance(c)) mb.coroutines.Remove(c);
 				}
 				foreach (Invocation i in mb.invokes.ToList())
 				{
@@ -203,16 +202,15 @@ namespace UnityEngine
 			foreach (Transform child in go.transform.children.ToList()) AwakeTree(child.gameObject);
 		}
 
-		// Calls a script's method by name, as Unity does its messages; false where it has none.
-		internal static bool Call(Component target, string method, params object[] args)
+		// Calls a script's method by name, as Unity does its messages, where it has one.
+		internal static void Call(Component target, string method, params object[] args)
 		{
 			var key = (target.GetType(), method);
 			if (!methods.TryGetValue(key, out MethodInfo m))
 				methods[key] = m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (m == null) return false;
+			if (m == null) return;
 			try { m.Invoke(target, args); }
 			catch (TargetInvocationException e) { Fail(e.InnerException); }
-			return true;
 		}
 
 		public static void Fail(Exception e)
@@ -222,7 +220,7 @@ namespace UnityEngine
 		}
 
 		// Runs a coroutine on to its next yield; false when it has ended.
-		internal static bool Advance(MonoBehaviour owner, Coroutine c)
+		internal static bool Advance(Coroutine c)
 		{
 			while (c.stack.Count > 0)
 			{
