@@ -5,13 +5,11 @@ using Xunit;
 // Jobs 7, 8, 11 and 20: what moves on the screen.
 public class WorldTests : Game
 {
-	static GameObject[] Tagged(string tag) { return Engine.All().Where(g => g.tag == tag && g.activeInHierarchy).ToArray(); }
-
 	[Fact]
 	public void Job07_ShipsComeOnScheduleAndPayCoinsWhenHit()
 	{
 		Run("wait 25");
-		GameObject ship = Assert.Single(Tagged("MONSTER"));
+		GameObject ship = Assert.Single(GameObject.FindGameObjectsWithTag("MONSTER"));
 		float x = ship.transform.position.x;
 		Run("wait 1");
 		Assert.NotEqual(x, ship.transform.position.x);
@@ -21,7 +19,7 @@ public class WorldTests : Game
 		Assert.InRange(Data.GetCoin(), 500UL + 2500UL, 500UL + 7501UL);
 
 		Run("wait 25");
-		ship = Assert.Single(Tagged("MONSTER"));
+		ship = Assert.Single(GameObject.FindGameObjectsWithTag("MONSTER"));
 		Run("trigger " + ship.name + " DISAPPEAR_ZONE");
 		Assert.True(ship == null);
 	}
@@ -30,7 +28,7 @@ public class WorldTests : Game
 	public void Job08_BonusCreatureGivesAGoldStoneOrLeaves()
 	{
 		Run("wait 60.1");
-		GameObject gold = Tagged("GOLD_MONSTER").Single();
+		GameObject gold = GameObject.FindGameObjectsWithTag("GOLD_MONSTER").Single();
 		Assert.True(Get<MonsterManager>().isGoldSpawn);
 		Run("tap GOLD_MONSTER", "wait 0.6");
 		Assert.Equal(1, Data.GetGoldStone());
@@ -38,13 +36,13 @@ public class WorldTests : Game
 		Assert.True(gold == null);
 
 		Run("wait 59.5");
-		gold = Tagged("GOLD_MONSTER").Single();
+		gold = GameObject.FindGameObjectsWithTag("GOLD_MONSTER").Single();
 		Run("trigger " + gold.name + " DISAPPEAR_ZONE");
 		Assert.True(gold == null);
 		Assert.False(Get<MonsterManager>().isGoldSpawn);
 
 		Run("wait 60");
-		gold = Tagged("GOLD_MONSTER").Single();
+		gold = GameObject.FindGameObjectsWithTag("GOLD_MONSTER").Single();
 		Run(gold.name + ".DisappearDolphine", "wait 1.02");
 		Assert.True(gold == null);
 		Assert.Equal(1, Data.GetGoldStone());
