@@ -22,6 +22,15 @@ public class WorldTests : Game
 		ship = Assert.Single(GameObject.FindGameObjectsWithTag("MONSTER"));
 		Run("trigger " + ship.name + " DISAPPEAR_ZONE");
 		Assert.True(ship == null);
+
+		// A ship being hit is left to its hit sequence: a second tap on it, or a league start
+		// while it or another is being hit, neither fails nor cuts the sequence short.
+		Run("wait 50");
+		GameObject[] ships = GameObject.FindGameObjectsWithTag("MONSTER");
+		Assert.Equal(2, ships.Length);
+		ships[1].name = "ship B";
+		Run("tap " + ships[0].name, "wait 0.8", "tap " + ships[0].name, "tap ship B", "LeagueManager.ButtonLeagueStart", "wait 1.5");
+		Assert.True(ships[0] == null && ships[1] == null);
 	}
 
 	[Fact]
@@ -46,6 +55,15 @@ public class WorldTests : Game
 		Run(gold.name + ".DisappearDolphine", "wait 1.02");
 		Assert.True(gold == null);
 		Assert.Equal(1, Data.GetGoldStone());
+
+		// A type 3 left alone is gone when the next one comes, and moves that one no more.
+		Run("wait 119");
+		Assert.Equal("GoldMonster3(Clone)", GameObject.FindGameObjectsWithTag("GOLD_MONSTER").Single().name);
+		Run("wait 60");
+		gold = GameObject.FindGameObjectsWithTag("GOLD_MONSTER").Single();
+		float x = gold.transform.position.x;
+		Run("wait 1");
+		Assert.True(gold.transform.position.x < x);
 	}
 
 	[Fact]

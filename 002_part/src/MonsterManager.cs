@@ -94,6 +94,10 @@ public class MonsterManager : MonoBehaviour
             int RanSide = Random.Range(1, 3);   // 1 - left , 2 - right
             int stoneStatus = dataMgr.GetStoneStatus();
 
+            // A type 3 left alone drifts on; it goes when the next one comes.
+            if (goldMobObject != null) {
+                Destroy(goldMobObject);
+            }
             goldMobObject = Instantiate(Resources.Load("GoldMonster" + Ran)) as GameObject;
             // Types 1 and 3 get a position here; type 2 keeps its prefab position and is moved by
             // its animator in MoveMob.
@@ -224,7 +228,7 @@ public class MonsterManager : MonoBehaviour
                 {
                     for (int i = 0; i < mobHitLock.Count; i++)
                     {
-                        if (hit.transform.gameObject.tag == "MONSTER" && mobHitLock[mobs.IndexOf(hit.transform.gameObject)] == false)
+                        if (hit.transform.gameObject.tag == "MONSTER" && mobs.Contains(hit.transform.gameObject) && mobHitLock[mobs.IndexOf(hit.transform.gameObject)] == false)
                         {
                             StartCoroutine(ShowStoneEffect(hit.transform));
                             // Locking the entry stops its movement in the loop below and keeps a
@@ -430,7 +434,9 @@ public class MonsterManager : MonoBehaviour
             int pGoldStone = dataMgr.GetGoldStone();
             pGoldStone++;
             dataMgr.SetGoldStone(pGoldStone);
-            afterHitEffect.transform.position = new Vector3(mob.transform.position.x, mob.transform.position.y, mob.transform.position.z);
+            if (mob != null) {
+                afterHitEffect.transform.position = new Vector3(mob.transform.position.x, mob.transform.position.y, mob.transform.position.z);
+            }
         }
         yield return new WaitForSeconds(0.25f);
 
@@ -518,16 +524,17 @@ public class MonsterManager : MonoBehaviour
             // Type 3 drifts sideways every frame at 1 to 2 units per second until it is destroyed
             // or caught.
             float RanSpeed = Random.Range(1f, 2f);
+            GameObject goldMob = goldMobObject;
 
-            while (goldMobObject != null && isGoldSpawn)
+            while (goldMob != null && isGoldSpawn)
             {
                 if (mobSide == 1)
                 {
-                    goldMobObject.transform.Translate(Vector2.right * Time.deltaTime * RanSpeed);
+                    goldMob.transform.Translate(Vector2.right * Time.deltaTime * RanSpeed);
                 }
                 else if (mobSide == 2)
                 {
-                    goldMobObject.transform.Translate(Vector2.left * Time.deltaTime * RanSpeed);
+                    goldMob.transform.Translate(Vector2.left * Time.deltaTime * RanSpeed);
                 }
                 yield return null;
             }
@@ -551,8 +558,9 @@ public class MonsterManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Removes every object tagged MONSTER from the parallel lists and the scene; the early exit
-    /// skips the scene search when nothing is tracked.
+    /// Removes every object tagged MONSTER from the parallel lists and the scene, but for those
+    /// being hit, which their hit sequence removes; the early exit skips the scene search when
+    /// nothing is tracked.
     /// </summary>
     public void DeleteMob()
     {
@@ -561,8 +569,11 @@ public class MonsterManager : MonoBehaviour
             GameObject[] outObstacles = GameObject.FindGameObjectsWithTag("MONSTER");
             for (int i = 0; i < outObstacles.Length; i++)
             {
-                DiappearMob(outObstacles[i]);
-                Destroy(outObstacles[i]);
+                if (mobs.Contains(outObstacles[i]) && mobHitLock[mobs.IndexOf(outObstacles[i])] == false)
+                {
+                    DiappearMob(outObstacles[i]);
+                    Destroy(outObstacles[i]);
+                }
             }
         }
     }
