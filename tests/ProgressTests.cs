@@ -94,6 +94,12 @@ public class ProgressTests : Game
 		Assert.Equal("Lv.1", Text("DataManager.trainLvTxt"));
 		Assert.Equal("10", Text("UIManager.shopCoinGoldTxt"));
 		Assert.Contains(Engine.All(), g => g.name == "LevelUpText(Clone)");
+
+		// High up, where the bar's float cannot hold one tap's 11, the taps still reach the level.
+		Run("DataManager.SetTrainLevel 54", "DataManager.SetTrainExp " + (308128608 - 110));
+		Restart();
+		for (int i = 0; i < 10; i++) Run("TrainManager.AddTrain");
+		Assert.Equal(55, Data.GetTrainLevel());
 	}
 
 	[Fact]

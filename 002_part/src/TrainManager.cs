@@ -352,14 +352,14 @@ public class TrainManager : MonoBehaviour {
 			ulong trainExp = dataMgr.GetTrainExp ();
 			if (!isSkill1) {
 				trainExp += totalTrainPerTouch;
-				trainExpSlider.value += totalTrainPerTouch;
+				trainExpSlider.value = trainExp;
 			} else {
 				trainExp += (totalTrainPerTouch * 2);
-				trainExpSlider.value += (totalTrainPerTouch * 2);
+				trainExpSlider.value = trainExp;
 			}
 			trainExpTxt.text = dataMgr.ChangeNumber (trainExp) + "/" + dataMgr.ChangeNumber (maxTrainExp);
 			dataMgr.SetTrainExp (trainExp);
-			if (trainExpSlider.value >= trainExpSlider.maxValue) {
+			if (trainExp >= maxTrainExp) {
 				int trainLv = dataMgr.GetTrainLevel (); // level
 				trainLv++;
 				dataMgr.SetTrainLevel (trainLv);
@@ -374,14 +374,14 @@ public class TrainManager : MonoBehaviour {
 			ulong trainExp = dataMgr.GetTrainExp ();
 			if (!isSkill1) {
 				trainExp += totalAutoTrain;
-				trainExpSlider.value += totalAutoTrain;
+				trainExpSlider.value = trainExp;
 			} else {
 				trainExp += (totalAutoTrain * 2);
-				trainExpSlider.value += (totalAutoTrain * 2);
+				trainExpSlider.value = trainExp;
 			}
 			trainExpTxt.text = dataMgr.ChangeNumber (trainExp) + "/" + dataMgr.ChangeNumber (maxTrainExp);
 			dataMgr.SetTrainExp (trainExp);
-			if (trainExpSlider.value >= trainExpSlider.maxValue) {
+			if (trainExp >= maxTrainExp) {
 				int trainLv = dataMgr.GetTrainLevel (); // level
 				trainLv++;
 				dataMgr.SetTrainLevel (trainLv);
