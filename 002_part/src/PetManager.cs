@@ -114,16 +114,12 @@ public class PetManager : MonoBehaviour
             if(languageNum == 1)
             {
                 rewardTxt[0].text = "자동 돌멩이 + " + petStoneNum[0].ToString() + "/초";
-                rewardTxt[1].text = "자동 돌멩이 + " + petStoneNum[1].ToString() + "/초";
                 addNextTxt[0].text = "+ 1/초";
-                addNextTxt[1].text = "+ 2/초";
             }
             else if(languageNum == 2)
             {
                 rewardTxt[0].text = "Auto stone + " + petStoneNum[0].ToString() + "/s";
-                rewardTxt[1].text = "Auto stone + " + petStoneNum[1].ToString() + "/s";
                 addNextTxt[0].text = "+ 1/s";
-                addNextTxt[1].text = "+ 2/s";
             }
 
             if (!petChicken.activeInHierarchy)
@@ -132,16 +128,29 @@ public class PetManager : MonoBehaviour
             }
             isChicKen = true;
             // Each wandering burst starts at once and then repeats every 6 to 10 s, the interval
-            // being drawn once per call.
+            // being drawn once per call; an upgrade's call replaces the earlier schedule.
+            CancelInvoke("CallPetChicken");
             InvokeRepeating("CallPetChicken", 0f, Random.Range(6f, 10f));
         }
         if (petLv[1] > 0)
         {
+            if(languageNum == 1)
+            {
+                rewardTxt[1].text = "자동 돌멩이 + " + petStoneNum[1].ToString() + "/초";
+                addNextTxt[1].text = "+ 2/초";
+            }
+            else if(languageNum == 2)
+            {
+                rewardTxt[1].text = "Auto stone + " + petStoneNum[1].ToString() + "/s";
+                addNextTxt[1].text = "+ 2/s";
+            }
+
             if (!petDuck.activeInHierarchy)
             {
                 petDuck.SetActive(true);
             }
             isDuck = true;
+            CancelInvoke("CallPetDuck");
             InvokeRepeating("CallPetDuck", 0f, Random.Range(6f, 10f));
         }
     }

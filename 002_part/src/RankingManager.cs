@@ -1,7 +1,8 @@
 /*
  * Signs the player in to Google Play Games, keeps a leaderboard rank display up to date and
  * exchanges a high best distance for gold stones. Awake activates the platform and authenticates;
- * on success, and after each successful score post, LeaderSetting reloads leaderboard data and
+ * on success or when already signed in, and after each successful score post, LeaderSetting
+ * reloads leaderboard data and
  * writes the player's rank to totalRankTxt. ButtonGetReward chooses a gold tier from the saved
  * best distance, and GetReward pays it after a two-second result panel and resets the best score.
  */
@@ -46,6 +47,7 @@ public class RankingManager : MonoBehaviour
         }
         else
         {
+            LeaderSetting();
         }
     }
 
@@ -70,7 +72,8 @@ public class RankingManager : MonoBehaviour
                 LeaderboardTimeSpan.AllTime,
                 (LeaderboardScoreData data) => 
                 {
-                    totalRankTxt.text = data.PlayerScore.rank.ToString();
+                    if (data.PlayerScore != null)
+                        totalRankTxt.text = data.PlayerScore.rank.ToString();
                 });
     }
 
@@ -161,9 +164,7 @@ public class RankingManager : MonoBehaviour
 
     System.Collections.IEnumerator GetReward(int num)
     {
-        // The new gold total is computed before the wait and saved after it.
-        int pGold = dataMgr.GetGoldStone();
-        pGold += num;
+        // The new gold total is computed after the wait, so gold earned or spent meanwhile stays.
         resultNumTxt.text = "x " + num.ToString();
 
         getResultPanel.SetActive(true);
@@ -173,6 +174,8 @@ public class RankingManager : MonoBehaviour
 
         getResultPanel.SetActive(false);
         rewardPanel.SetActive(false);
+        int pGold = dataMgr.GetGoldStone();
+        pGold += num;
         dataMgr.SetGoldStone(pGold);
         // Resetting the best score to 0 means a second claim falls below 5000 and only shows the
         // notice.
