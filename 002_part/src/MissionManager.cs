@@ -115,17 +115,16 @@ public class MissionManager : MonoBehaviour {
         }
     }
 
-    void CheckCoinMission(int lv)
+    void CheckCoinMission(int level)
     {
-        int num = lv;       // Mission Level
         ulong coin = dataMgr.GetCoin();
 
-        if (num <= 10)
+        if (level <= 10)
         {
             rewardTxt[0].text = rewardGoldStone[0].ToString();
         }
                 
-        if (num == 0)
+        if (level == 0)
         {
             if (languageNum == 1)
             {
@@ -147,7 +146,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[0].interactable = false;
             }
         }
-        else if (num == 1)
+        else if (level == 1)
         {
             if (languageNum == 1)
             {
@@ -169,7 +168,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[0].interactable = false;
             }
         }
-        else if (num == 2)
+        else if (level == 2)
         {
             if (languageNum == 1)
             {
@@ -191,7 +190,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[0].interactable = false;
             }
         }
-        else if (num == 3)
+        else if (level == 3)
         {
             if (languageNum == 1)
             {
@@ -213,7 +212,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[0].interactable = false;
             }
         }
-        else if (num == 4)
+        else if (level == 4)
         {
             if (languageNum == 1)
             {
@@ -235,7 +234,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[0].interactable = false;
             }
         }
-        else if (num == 5)
+        else if (level == 5)
         {
             if (languageNum == 1)
             {
@@ -257,7 +256,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[0].interactable = false;
             }
         }
-        else if (num == 6)
+        else if (level == 6)
         {
             if (languageNum == 1)
             {
@@ -279,7 +278,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[0].interactable = false;
             }
         }
-        else if (num == 7)
+        else if (level == 7)
         {
             if (languageNum == 1)
             {
@@ -301,7 +300,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[0].interactable = false;
             }
         }
-        else if (num == 8)
+        else if (level == 8)
         {
             if (languageNum == 1)
             {
@@ -323,7 +322,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[0].interactable = false;
             }
         }
-        else if (num == 9)
+        else if (level == 9)
         {
             if (languageNum == 1)
             {
@@ -345,7 +344,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[0].interactable = false;
             }
         }
-        else if (num == 10)
+        else if (level == 10)
         {
             if (languageNum == 1)
             {
@@ -383,17 +382,16 @@ public class MissionManager : MonoBehaviour {
         }
     }
 
-    void CheckStoneMission(int lv)
+    void CheckStoneMission(int level)
     {
-        int num = lv;       // Mission Level
         ulong stone = dataMgr.GetStone();
 
-        if (num <= 10)
+        if (level <= 10)
         {
             rewardTxt[1].text = rewardGoldStone[1].ToString();
         }
 
-        if (num == 0)
+        if (level == 0)
         {
             if (languageNum == 1)
             {
@@ -415,7 +413,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[1].interactable = false;
             }
         }
-        else if (num == 1)
+        else if (level == 1)
         {
             if (languageNum == 1)
             {
@@ -437,7 +435,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[1].interactable = false;
             }
         }
-        else if (num == 2)
+        else if (level == 2)
         {
             if (languageNum == 1)
             {
@@ -459,7 +457,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[1].interactable = false;
             }
         }
-        else if (num == 3)
+        else if (level == 3)
         {
             if (languageNum == 1)
             {
@@ -481,7 +479,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[1].interactable = false;
             }
         }
-        else if (num == 4)
+        else if (level == 4)
         {
             if (languageNum == 1)
             {
@@ -503,7 +501,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[1].interactable = false;
             }
         }
-        else if (num == 5)
+        else if (level == 5)
         {
             if (languageNum == 1)
             {
@@ -525,7 +523,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[1].interactable = false;
             }
         }
-        else if (num == 6)
+        else if (level == 6)
         {
             if (languageNum == 1)
             {
@@ -547,7 +545,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[1].interactable = false;
             }
         }
-        else if (num == 7)
+        else if (level == 7)
         {
             if (languageNum == 1)
             {
@@ -569,7 +567,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[1].interactable = false;
             }
         }
-        else if (num == 8)
+        else if (level == 8)
         {
             if (languageNum == 1)
             {
@@ -591,7 +589,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[1].interactable = false;
             }
         }
-        else if (num == 9)
+        else if (level == 9)
         {
             if (languageNum == 1)
             {
@@ -613,7 +611,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[1].interactable = false;
             }
         }
-        else if (num == 10)
+        else if (level == 10)
         {
             if (languageNum == 1)
             {
@@ -652,17 +650,16 @@ public class MissionManager : MonoBehaviour {
         }
     }
 
-    void CheckTrainMission(int lv)
+    void CheckTrainMission(int level)
     {
-        int num = lv;       // Mission Level
         int train = dataMgr.GetTrainLevel();
 
-        if (num <= 10)
+        if (level <= 10)
         {
             rewardTxt[2].text = rewardGoldStone[2].ToString();
         }
 
-        if (num == 0)
+        if (level == 0)
         {
             if (languageNum == 1)
             {
@@ -684,7 +681,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[2].interactable = false;
             }
         }
-        else if (num == 1)
+        else if (level == 1)
         {
             if (languageNum == 1)
             {
@@ -706,7 +703,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[2].interactable = false;
             }
         }
-        else if (num == 2)
+        else if (level == 2)
         {
             if (languageNum == 1)
             {
@@ -728,7 +725,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[2].interactable = false;
             }
         }
-        else if (num == 3)
+        else if (level == 3)
         {
             if (languageNum == 1)
             {
@@ -750,7 +747,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[2].interactable = false;
             }
         }
-        else if (num == 4)
+        else if (level == 4)
         {
             if (languageNum == 1)
             {
@@ -772,7 +769,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[2].interactable = false;
             }
         }
-        else if (num == 5)
+        else if (level == 5)
         {
             if (languageNum == 1)
             {
@@ -794,7 +791,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[2].interactable = false;
             }
         }
-        else if (num == 6)
+        else if (level == 6)
         {
             if (languageNum == 1)
             {
@@ -816,7 +813,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[2].interactable = false;
             }
         }
-        else if (num == 7)
+        else if (level == 7)
         {
             if (languageNum == 1)
             {
@@ -838,7 +835,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[2].interactable = false;
             }
         }
-        else if (num == 8)
+        else if (level == 8)
         {
             if (languageNum == 1)
             {
@@ -860,7 +857,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[2].interactable = false;
             }
         }
-        else if (num == 9)
+        else if (level == 9)
         {
             if (languageNum == 1)
             {
@@ -882,7 +879,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[2].interactable = false;
             }
         }
-        else if (num == 10)
+        else if (level == 10)
         {
             if (languageNum == 1)
             {
@@ -919,17 +916,16 @@ public class MissionManager : MonoBehaviour {
         }
     }
 
-    void CheckStoneLevelMission(int lv)
+    void CheckStoneLevelMission(int level)
     {
-        int num = lv;       // Mission Level
         int stoneLv = dataMgr.GetStoneLevel();
 
-        if (num <= 10)
+        if (level <= 10)
         {
             rewardTxt[3].text = rewardGoldStone[3].ToString();
         }
 
-        if (num == 0)
+        if (level == 0)
         {
             if (languageNum == 1)
             {
@@ -951,7 +947,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[3].interactable = false;
             }
         }
-        else if (num == 1)
+        else if (level == 1)
         {
             if (languageNum == 1)
             {
@@ -973,7 +969,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[3].interactable = false;
             }
         }
-        else if (num == 2)
+        else if (level == 2)
         {
             if (languageNum == 1)
             {
@@ -994,7 +990,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[3].interactable = false;
             }
         }
-        else if (num == 3)
+        else if (level == 3)
         {
             if (languageNum == 1)
             {
@@ -1015,7 +1011,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[3].interactable = false;
             }
         }
-        else if (num == 4)
+        else if (level == 4)
         {
             if (languageNum == 1)
             {
@@ -1036,7 +1032,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[3].interactable = false;
             }
         }
-        else if (num == 5)
+        else if (level == 5)
         {
             if (languageNum == 1)
             {
@@ -1058,7 +1054,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[3].interactable = false;
             }
         }
-        else if (num == 6)
+        else if (level == 6)
         {
             if (languageNum == 1)
             {
@@ -1080,7 +1076,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[3].interactable = false;
             }
         }
-        else if (num == 7)
+        else if (level == 7)
         {
             if (languageNum == 1)
             {
@@ -1102,7 +1098,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[3].interactable = false;
             }
         }
-        else if (num == 8)
+        else if (level == 8)
         {
             if (languageNum == 1)
             {
@@ -1139,17 +1135,16 @@ public class MissionManager : MonoBehaviour {
         }
     }
 
-    void CheckRecordMission(int lv)
+    void CheckRecordMission(int level)
     {
-        int num = lv;       // Mission Level
         int record = dataMgr.GetBestMeterScore();
 
-        if (num <= 10)
+        if (level <= 10)
         {
             rewardTxt[4].text = rewardGoldStone[4].ToString();
         }
 
-        if (num == 0)
+        if (level == 0)
         {
             if (languageNum == 1)
             {
@@ -1171,7 +1166,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[4].interactable = false;
             }
         }
-        else if (num == 1)
+        else if (level == 1)
         {
             if (languageNum == 1)
             {
@@ -1192,7 +1187,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[4].interactable = false;
             }
         }
-        else if (num == 2)
+        else if (level == 2)
         {
             if (languageNum == 1)
             {
@@ -1213,7 +1208,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[4].interactable = false;
             }
         }
-        else if (num == 3)
+        else if (level == 3)
         {
             if (languageNum == 1)
             {
@@ -1234,7 +1229,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[4].interactable = false;
             }
         }
-        else if (num == 4)
+        else if (level == 4)
         {
             if (languageNum == 1)
             {
@@ -1255,7 +1250,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[4].interactable = false;
             }
         }
-        else if (num == 5)
+        else if (level == 5)
         {
             if (languageNum == 1)
             {
@@ -1276,7 +1271,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[4].interactable = false;
             }
         }
-        else if (num == 6)
+        else if (level == 6)
         {
             if (languageNum == 1)
             {
@@ -1297,7 +1292,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[4].interactable = false;
             }
         }
-        else if (num == 7)
+        else if (level == 7)
         {
             if (languageNum == 1)
             {
@@ -1318,7 +1313,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[4].interactable = false;
             }
         }
-        else if (num == 8)
+        else if (level == 8)
         {
             if (languageNum == 1)
             {
@@ -1339,7 +1334,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[4].interactable = false;
             }
         }
-        else if (num == 9)
+        else if (level == 9)
         {
             if (languageNum == 1)
             {
@@ -1360,7 +1355,7 @@ public class MissionManager : MonoBehaviour {
                     missionBtns[4].interactable = false;
             }
         }
-        else if (num == 10)
+        else if (level == 10)
         {
             if (languageNum == 1)
             {
