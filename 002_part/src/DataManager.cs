@@ -858,8 +858,8 @@ public class DataManager : MonoBehaviour
         {
             o_trillion_Money = (uint)(nCoin / o_trillion);
 
-            h_millon_money_long = (ulong)nCoin % o_trillion;
-            h_millon_money_long = (ulong)h_millon_money_long / h_million;
+            h_millon_money_long = nCoin % o_trillion;
+            h_millon_money_long = h_millon_money_long / h_million;
 
             t_thousand_Money_long = nCoin % o_trillion;
             t_thousand_Money_long = t_thousand_Money_long % h_million;

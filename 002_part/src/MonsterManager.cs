@@ -66,10 +66,10 @@ public class MonsterManager : MonoBehaviour
         }
         int mLevel = dataMgr.GetMobSkillLevel();
         // Interval shrinks by 0.5 s per skill level: level 1 gives 25 s, level 10 gives 20.5 s.
-        float MobSpeed = (float)(mLevel * (-0.5f)) + 25.5f;
+        float mobInterval = (mLevel * (-0.5f)) + 25.5f;
 
         // The first spawn comes after a random delay between 1 s and one full interval.
-        InvokeRepeating("ShowMonster", Random.Range(1f, MobSpeed), MobSpeed);
+        InvokeRepeating("ShowMonster", Random.Range(1f, mobInterval), mobInterval);
     }
 
     void GoldSpawnRepeating()
@@ -78,10 +78,10 @@ public class MonsterManager : MonoBehaviour
         {
             CancelInvoke("ShowGoldMonster");
         }
-        float GoldMobSpeed = 60f;
+        float goldMobInterval = 60f;
 
         // A bonus creature is attempted every 60 s, with the first after 60 s.
-        InvokeRepeating("ShowGoldMonster", GoldMobSpeed, GoldMobSpeed);
+        InvokeRepeating("ShowGoldMonster", goldMobInterval, goldMobInterval);
     }
 
     void ShowGoldMonster()
@@ -487,7 +487,7 @@ public class MonsterManager : MonoBehaviour
             trainLevel = 1;
         }
 
-        mobCoin = (ulong)(((5000f * (Mathf.Pow(1.15f, (float)trainLevel) - 1f) / 0.15f) + 1f) * Random.Range(0.5f, 1.5f));
+        mobCoin = (ulong)(((5000f * (Mathf.Pow(1.15f, trainLevel) - 1f) / 0.15f) + 1f) * Random.Range(0.5f, 1.5f));
     }
 
     System.Collections.IEnumerator MoveMob(int mobNum, int mobSide)
