@@ -38,7 +38,7 @@ public class SkillManager : MonoBehaviour {
 	public void SetSkillData()
 	{
 		int mobSkillLevel = dataMgr.GetMobSkillLevel();
-		int needSoilStoner = 0;
+		int needGoldStone = 0;
 		float mobTime = 0.0f;
 		int gStone = dataMgr.GetGoldStone();
 		int btnNum = 0;
@@ -47,19 +47,19 @@ public class SkillManager : MonoBehaviour {
 		// Mob upgrade price by level: 1, 2 and 3 for the first three levels, then 2L - 3, so level
 		// 4 costs 5 and level 10 costs 17.
 		if(mobSkillLevel == 1)
-			needSoilStoner = 1;
+			needGoldStone = 1;
 		else if (mobSkillLevel == 2)
-			needSoilStoner = 2;
+			needGoldStone = 2;
 		else if (mobSkillLevel == 3)
-			needSoilStoner = 3;
+			needGoldStone = 3;
 		else
-			needSoilStoner = 2 * mobSkillLevel - 3;
+			needGoldStone = 2 * mobSkillLevel - 3;
 
 		// Spawn interval shown to the player, 25.5 - 0.5L seconds: level 1 gives 25, level 49
 		// gives 1.
 		mobTime = mobSkillLevel * -0.5f + 25.5f;
 
-		mobUpgradeTxt.text = needSoilStoner.ToString();
+		mobUpgradeTxt.text = needGoldStone.ToString();
 
 		// languageNum 1 picks the Korean text and 2 the English; other values leave the label
 		// unchanged.
@@ -74,7 +74,7 @@ public class SkillManager : MonoBehaviour {
 			mobRewardTxt.fontSize = 22;
 		}
 
-		upgradeSKillGoldStone[0] = needSoilStoner;
+		upgradeSKillGoldStone[0] = needGoldStone;
 		upgradeSKillGoldStone[1] = 5;
 		upgradeSKillGoldStone[2] = 5;
 		upgradeSKillGoldStone[3] = 10;
