@@ -2,7 +2,7 @@
  * The host's part of the scenes: what a Unity scene and the prefabs in a Resources folder would
  * hold, built in code. "Main" holds one object per manager, every public field wired to the
  * manager of its type or to a blank placeholder named Class.field (or Class.field[i]); "Camera"
- * holds a target and a camera with the 001_part components. The start and the tests both load
+ * holds a target and a camera with the Camera components. The start and the tests both load
  * the scenes from here.
  */
 using System;
